@@ -34,7 +34,11 @@ namespace Vibration
 
             UpdateGUIDelegate = new MakeUpdateGUIDelegate(UpdateGUI);
 
-            serialPort.ReceivedBytesThreshold = SERIAL_PORT_RX_CALLBACK_THRESHOLD;
+            // Mono does not implement ReceivedBytesThreshold and throws; the default threshold then stays.
+            try {
+                serialPort.ReceivedBytesThreshold = SERIAL_PORT_RX_CALLBACK_THRESHOLD;
+            } catch {
+            }
             serialPort.BaudRate = 115200;
             serialPort.WriteTimeout = 500;
             

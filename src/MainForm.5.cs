@@ -297,6 +297,45 @@ namespace Vibration
         }
 
         /// <summary>
+        /// A move made from code sets slideDoNothingInCallback first and is ignored. A user's move
+        /// reopens the recording so that the next tick plays the first row at or after the time
+        /// the slider points to. StreamReader cannot step back over a row, so the rows before
+        /// that time are counted first and then skipped in the file reopened once more.
+        /// </summary>
+        private void slidePlayback_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
+        {
+            if (slideDoNothingInCallback) {
+                slideDoNothingInCallback = false;
+                return;
+            }
+
+            if (logFileStreamReader != null && logFileStreamReader.BaseStream != null) {
+                DateTime seekDateTime = StartDateTime.AddTicks((long)(slidePlayback.Value / 1000 * (EndDateTime.Ticks - StartDateTime.Ticks)));
+                int rowsBefore = 0;
+                String csvLine;
+
+                logFileStreamReader.Close();
+                logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
+                logFileStreamReader.ReadLine();  // skip header line containing frequency and time titles
+                while ((csvLine = logFileStreamReader.ReadLine()) != null) {
+                    CurrentDateTime = new DateTime(long.Parse(csvLine.Split(',')[0]));
+                    if (CurrentDateTime >= seekDateTime) {
+                        textBoxFileCurrentDateTime.Text = CurrentDateTime.ToString();
+                        break;
+                    }
+                    rowsBefore++;
+                }
+
+                logFileStreamReader.Close();
+                logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
+                logFileStreamReader.ReadLine();  // skip header again
+                for (int i = 0; i < rowsBefore; i++) {
+                    logFileStreamReader.ReadLine();
+                }
+            }
+        }
+
+        /// <summary>
         /// Only checking starts recording. Unchecking is handled when ParseBluetoothPacket finishes
         /// a frame.
         /// </summary>
@@ -887,5 +926,75 @@ namespace Vibration
 		private void checkBoxPlaybackHistory_CheckedChanged(object sender, EventArgs e)
 		{
 		}
+
+        /// <summary>
+        /// Sends one setting to the board in the five byte frame of "~RST ": '~', the command
+        /// letter and the value as three decimal digits. Nothing is sent while the port is closed.
+        /// </summary>
+        private void SendKinetisCommand(char command, int value)
+        {
+            if (serialPort.IsOpen) {
+                try {
+                    serialPort.Write(System.Text.Encoding.ASCII.GetBytes("~" + command + value.ToString("D3")), 0, 5);
+                } catch {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sensors 0 to 5 send SelectedIndex * 4 + axis index. The synthetic sensors 6 to 9 send
+        /// TONALSINE onwards for a single axis and TONALSINE_XYZ onwards for the |XYZ| modulus.
+        /// </summary>
+        private void comboBoxSensors_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int sensor = comboBoxSensors.SelectedIndex;
+            int axis = comboBoxAxis.SelectedIndex;
+
+            if (sensor < 6) {
+                SendKinetisCommand('S', sensor * 4 + axis);
+            } else if (axis == 3) {
+                SendKinetisCommand('S', TONALSINE_XYZ + sensor - 6);
+            } else {
+                SendKinetisCommand('S', TONALSINE + sensor - 6);
+            }
+        }
+
+        private void comboBoxAxis_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            comboBoxSensors_SelectedIndexChanged(sender, e);
+        }
+
+        private void comboBoxWindow_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SendKinetisCommand('W', comboBoxWindow.SelectedIndex);
+        }
+
+        private void comboBoxTimeDomain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SendKinetisCommand('T', comboBoxTimeDomain.SelectedIndex == 0 ? SENSORDATA : AUTOCORRELATION);
+        }
+
+        /// <summary>
+        /// Entry n averages 2^n PSDs: 1, 2, 4 ... 64.
+        /// </summary>
+        private void comboBoxAveraging_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SendKinetisCommand('A', 1 << comboBoxAveraging.SelectedIndex);
+        }
+
+        private void comboBoxFilter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SendKinetisCommand('F', comboBoxFilter.SelectedIndex);
+        }
+
+        private void checkBoxHPF_CheckedChanged(object sender, EventArgs e)
+        {
+            SendKinetisCommand('N', checkBoxDCNotch.Checked ? 1 : 0);
+        }
+
+        private void slideMotorSpeed_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
+        {
+            SendKinetisCommand('M', (int)Math.Round(slideMotorSpeed.Value));
+        }
     }
 }

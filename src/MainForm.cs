@@ -150,6 +150,7 @@ namespace Vibration
         public static byte SensorChannel;                                           // which channel is being sampled, the accellerometer or microphone
         public static byte EncoderDataMsb;                                          // 2 bytes of encoder data
         public static byte EncoderDataLsb;                                          // 2 bytes of encoder data
+        public static byte ThisBoard;                                               // which board is sending, KL25Z_SHIELD to K64F_STANDALONE
 
         // whether a combo like FRDM-KL25Z (mic and acc) or FRDM-KL25Z and FRDM-MMA8451Q
         public static bool SynchronisedAccelerometerCombo;
@@ -157,6 +158,26 @@ namespace Vibration
         // file used for logging
         private StreamWriter logFileStreamWriter;
         private StreamReader logFileStreamReader;
+
+        // receive buffers for the bluetooth firmware packets
+        private byte[] serialPortBuffer = new byte[SERIAL_PORT_RX_BUFFER_SIZE];             // bytes read from the COM port
+        private byte[] bluetoothInputBuffer = new byte[2 * KINETIS_PACKET_SIZE];            // de-stuffed packet, with room for the byte a two-byte escape adds past 12
+
+        // time and frequency domain data and their plot copies
+        private double[] TimeArraysecs = new double[KINETIS_FFT_SIZE];                      // time of each sample (s)
+        private double[] TimeDomainData = new double[KINETIS_FFT_SIZE];                     // time domain data being received
+        private double[] TimeDomainPlotData = new double[KINETIS_FFT_SIZE];                 // time domain data of the last whole frame
+        private double[] TimeDomainPlaybackPlotData = new double[KINETIS_FFT_SIZE];         // time domain data of the frame played back
+        private double[] FrequencyArrayHz = new double[KINETIS_FFT_SIZE / 2 + 1];           // frequency of each bin (Hz)
+        private double[] FrequencyDomainData = new double[KINETIS_FFT_SIZE / 2 + 1];        // PSD being received
+        private double[] FrequencyDomainPlotData = new double[KINETIS_FFT_SIZE / 2 + 1];    // PSD plot buffer
+        private double[] FrequencyDomainPlaybackData = new double[KINETIS_FFT_SIZE / 2 + 1];        // PSD of the frame played back
+        private double[] FrequencyDomainPlaybackPlotData = new double[KINETIS_FFT_SIZE / 2 + 1];    // PSD playback plot buffer
+        private double[,] FrequencyDomainHistoryData = new double[N_HISTORY, KINETIS_FFT_SIZE / 2 + 1];          // PSD history, row 0 newest
+        private double[,] FrequencyDomainPlaybackHistoryData = new double[N_HISTORY, KINETIS_FFT_SIZE / 2 + 1];  // playback PSD history, row 0 newest
+
+        // set before the playback slider is moved from code, so its callback ignores that move
+        private bool slideDoNothingInCallback = false;
 
         private double StdDev = 0;
         private double PeakFrequencyHz = 0;
