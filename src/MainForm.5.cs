@@ -318,9 +318,9 @@ namespace Vibration
                 logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
                 logFileStreamReader.ReadLine();  // skip header line containing frequency and time titles
                 while ((csvLine = logFileStreamReader.ReadLine()) != null) {
-                    CurrentDateTime = new DateTime(long.Parse(csvLine.Split(',')[0]));
-                    if (CurrentDateTime >= seekDateTime) {
-                        textBoxFileCurrentDateTime.Text = CurrentDateTime.ToString();
+                    DateTime rowDateTime = new DateTime(long.Parse(csvLine.Split(',')[0]));
+                    if (rowDateTime >= seekDateTime) {
+                        textBoxFileCurrentDateTime.Text = rowDateTime.ToString();
                         break;
                     }
                     rowsBefore++;
