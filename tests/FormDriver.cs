@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
@@ -35,30 +36,37 @@ namespace Vibration.Tests
         }
 
         /// <summary>
-        /// Answers the next file dialog as a user would: types the path into its file name box
-        /// and clicks Save or Open. Call it just before the action that shows the dialog.
+        /// Answers the next modal windows in turn as a user would: types the path into a file
+        /// dialog's file name box and clicks Save or Open, or clicks OK on a message box.
+        /// Call it just before the action that shows them; it returns their titles as answered.
         /// </summary>
-        public static void AnswerFileDialog(MainForm form, string path)
+        public static List<string> AnswerDialogs(MainForm form, string path, int count = 1)
         {
+            List<Form> answered = new List<Form>();
+            List<string> titles = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) => {
                 foreach (Form dialog in Application.OpenForms) {
-                    if (dialog == form)
+                    if (dialog == form || answered.Contains(dialog))
                         continue;
-                    timer.Dispose();
+                    answered.Add(dialog);
+                    titles.Add(dialog.Text);
+                    if (answered.Count == count)
+                        timer.Dispose();
                     foreach (Control control in dialog.Controls) {
                         ComboBox box = control as ComboBox;
                         if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
                             box.Text = path;
                     }
                     foreach (Control control in dialog.Controls) {
-                        if (control is Button && (control.Text == "Save" || control.Text == "Open"))
+                        if (control is Button && (control.Text == "Save" || control.Text == "Open" || control.Text == "OK"))
                             ((Button)control).PerformClick();
                     }
                     return;
                 }
             };
             timer.Start();
+            return titles;
         }
 
         /// <summary>

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -60,6 +63,22 @@ namespace Vibration.Tests
                         }
                     }
                 }
+            }
+        }
+
+        [Fact]
+        public void FlashCopiesTheNamedImageToTheChosenFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin");
+            try {
+                using (MainForm form = FormDriver.Open()) {
+                    List<string> titles = FormDriver.AnswerDialogs(form, path, 3);
+                    form.Get<ToolStripMenuItem>("toolStripMenuItemFRDMK64F_MULTI").PerformClick();
+                    Assert.Equal(new[] { "Instructions", "Save As", "SUCCESS" }, titles);
+                }
+                Assert.Equal(File.ReadAllBytes("FRDM-K64F-MULTI_MQXL.bin"), File.ReadAllBytes(path));
+            } finally {
+                File.Delete(path);
             }
         }
 

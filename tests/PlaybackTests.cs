@@ -9,7 +9,7 @@ namespace Vibration.Tests
 {
     /// <summary>
     /// Plays recordings that the test writes in the recorded layout. The Open dialog is driven
-    /// as a user would (FormDriver.AnswerFileDialog). The form's timer is stopped and the tests
+    /// as a user would (FormDriver.AnswerDialogs). The form's timer is stopped and the tests
     /// call timer_Tick themselves, one call a tick.
     /// </summary>
     public class PlaybackTests : IDisposable
@@ -41,7 +41,7 @@ namespace Vibration.Tests
             form = FormDriver.Open();
             form.Get<Timer>("timer").Enabled = false;
             form.Get<TabControl>("tabControl").SelectedTab = form.Get<TabPage>("tabPagePlayback");
-            FormDriver.AnswerFileDialog(form, path);
+            FormDriver.AnswerDialogs(form, path);
             form.Get<Button>("buttonDiscFileOpen").PerformClick();
         }
 

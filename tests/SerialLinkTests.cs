@@ -186,7 +186,7 @@ namespace Vibration.Tests
                 using (Pty pty = new Pty())
                 using (MainForm form = OpenOnPort(pty)) {
                     CheckBox record = form.Get<CheckBox>("checkBoxRecord");
-                    FormDriver.AnswerFileDialog(form, path);
+                    FormDriver.AnswerDialogs(form, path);
                     record.Checked = true;
                     ReceiveFrame(form, pty, Frame());
                     record.Checked = false;
