@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -79,22 +80,22 @@ namespace Vibration
                     // end 2000 and current 500 ticks give 250.
                     slidePlayback.Value = 1000 * (CurrentDateTime.Ticks - StartDateTime.Ticks) / (EndDateTime.Ticks - StartDateTime.Ticks);
 
-                    textBoxPlaybackStdDev.Text = double.Parse(csvData[1]).ToString("G4");
-                    textBoxPlaybackPeakHz.Text = double.Parse(csvData[2]).ToString("F1");
+                    textBoxPlaybackStdDev.Text = double.Parse(csvData[1], CultureInfo.InvariantCulture).ToString("G4");
+                    textBoxPlaybackPeakHz.Text = double.Parse(csvData[2], CultureInfo.InvariantCulture).ToString("F1");
 
                     // Column layout: 0 ticks, 1 StdDev, 2 peak Hz, 3..514 time samples, 515..771
                     // frequency bins. For example, frequency bin 10 is column 525.
                     int k = 3;
                     for (int i = 0; i < KINETIS_FFT_SIZE; i++)
                     {
-                        TimeDomainPlaybackPlotData[i] = double.Parse(csvData[i + k]);
+                        TimeDomainPlaybackPlotData[i] = double.Parse(csvData[i + k], CultureInfo.InvariantCulture);
                     }
                     scatterPlotTimeDomainPlayback.PlotXY(TimeArraysecs, TimeDomainPlaybackPlotData, 0, KINETIS_FFT_SIZE);
 
                     k = 515;
                     for (int i = 0; i <= 256; i++)
                     {
-                        FrequencyDomainPlaybackData[i] = double.Parse(csvData[i + k]);
+                        FrequencyDomainPlaybackData[i] = double.Parse(csvData[i + k], CultureInfo.InvariantCulture);
                     }
 
                     // This is the same history shift as the live path in ParseBluetoothPacket. It
@@ -367,10 +368,10 @@ namespace Vibration
 						// The header labels time columns in seconds as i/800 (i = 400 gives 0.5)
 						// and frequency columns in Hz as i/512*800 (i = 256 gives 400).
 						for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
-							logFileStreamWriter.Write("," + ((double)i/800).ToString("G4"));
+							logFileStreamWriter.Write("," + ((double)i/800).ToString("G4", CultureInfo.InvariantCulture));
 						}
 						for (int i = 0; i <= 256; i++) {
-							logFileStreamWriter.Write("," + ((double)i/512*800).ToString("G4"));
+							logFileStreamWriter.Write("," + ((double)i/512*800).ToString("G4", CultureInfo.InvariantCulture));
 						}
 						logFileStreamWriter.WriteLine();
 					}
@@ -535,13 +536,13 @@ namespace Vibration
                     // DateTime ticks count 100 ns units (10 MHz). Playback rebuilds the time with
                     // new DateTime(long).
                     logFileStreamWriter.Write(DateTime.Now.Ticks + ",");
-                    logFileStreamWriter.Write(StdDev + ",");
-                    logFileStreamWriter.Write(PeakFrequencyHz);
+                    logFileStreamWriter.Write(StdDev.ToString(CultureInfo.InvariantCulture) + ",");
+                    logFileStreamWriter.Write(PeakFrequencyHz.ToString(CultureInfo.InvariantCulture));
                     for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
-                        logFileStreamWriter.Write("," + TimeDomainData[i]);
+                        logFileStreamWriter.Write("," + TimeDomainData[i].ToString(CultureInfo.InvariantCulture));
                     }
                     for (int i = 0; i <= 256; i++) {
-                        logFileStreamWriter.Write("," + FrequencyDomainData[i]);
+                        logFileStreamWriter.Write("," + FrequencyDomainData[i].ToString(CultureInfo.InvariantCulture));
                     }
                     logFileStreamWriter.WriteLine();
                 }

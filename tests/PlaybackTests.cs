@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,7 @@ namespace Vibration.Tests
 
         readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
         readonly MainForm form;
+        readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
         static DateTime RowTime(int row) { return Start.AddSeconds(row); }
         static double StdDev(int row) { return 1.23456 + row; }
@@ -33,9 +35,9 @@ namespace Vibration.Tests
                     + string.Concat(Enumerable.Range(0, 512).Select(i => "," + ((double)i / 800).ToString("G4")))
                     + string.Concat(Enumerable.Range(0, 257).Select(i => "," + ((double)i / 512 * 800).ToString("G4"))));
                 for (int row = 0; row < Rows; row++) {
-                    writer.WriteLine(RowTime(row).Ticks + "," + StdDev(row) + "," + Peak(row)
+                    writer.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", RowTime(row).Ticks, StdDev(row), Peak(row))
                         + string.Concat(Enumerable.Range(0, 512).Select(i => "," + Time(row, i)))
-                        + string.Concat(Enumerable.Range(0, 257).Select(i => "," + Psd(row, i))));
+                        + string.Concat(Enumerable.Range(0, 257).Select(i => "," + Psd(row, i).ToString(CultureInfo.InvariantCulture))));
                 }
             }
             form = FormDriver.Open();
@@ -47,6 +49,7 @@ namespace Vibration.Tests
 
         public void Dispose()
         {
+            CultureInfo.CurrentCulture = culture;
             form.Dispose();
             File.Delete(path);
         }
@@ -85,9 +88,12 @@ namespace Vibration.Tests
             Assert.True(form.Get<GroupBox>("groupBoxControls").Enabled);
         }
 
-        [Fact]
-        public void PlayShowsEachRowInTurnAndStopsAtTheEnd()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]                                   // decimal comma
+        public void PlayShowsEachRowInTurnAndStopsAtTheEnd(string culture)
         {
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
             Select("radioButtonPlay");
             for (int row = 0; row < Rows; row++) {
                 Tick();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -178,10 +179,14 @@ namespace Vibration.Tests
             }
         }
 
-        [Fact]
-        public void RecordingWritesOneRowPerFrameUntilUnticked()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]                                   // decimal comma
+        public void RecordingWritesOneRowPerFrameUntilUnticked(string culture)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
             try {
                 using (Pty pty = new Pty())
                 using (MainForm form = OpenOnPort(pty)) {
@@ -201,17 +206,18 @@ namespace Vibration.Tests
                 Assert.Equal(3 + 512 + 257, header.Length);
                 Assert.Equal(header.Length, row.Length);
                 Assert.Equal("Time ticks (10MHz)", header[0]);
-                Assert.Equal((0.5).ToString("G4"), header[3 + 400]);
-                Assert.Equal((400.0).ToString("G4"), header[3 + 512 + 256]);
+                Assert.Equal("0.5", header[3 + 400]);
+                Assert.Equal("400", header[3 + 512 + 256]);
                 Assert.InRange(new DateTime(long.Parse(row[0])), DateTime.Now.AddMinutes(-1), DateTime.Now);
-                Assert.Equal(Math.Sqrt(2), double.Parse(row[1]), 4);
-                Assert.Equal(125, double.Parse(row[2]));
+                Assert.Equal(Math.Sqrt(2), double.Parse(row[1], CultureInfo.InvariantCulture), 4);
+                Assert.Equal(125, double.Parse(row[2], CultureInfo.InvariantCulture));
                 for (int i = 0; i < 512; i++)
-                    Assert.Equal(Sine(i), double.Parse(row[3 + i]), 5);
+                    Assert.Equal(Sine(i), double.Parse(row[3 + i], CultureInfo.InvariantCulture), 5);
                 for (int i = 0; i <= 256; i++)
-                    Assert.Equal(Psd(i), double.Parse(row[3 + 512 + i]), 5);
-                Assert.Equal(2 * Math.Sqrt(2), double.Parse(lines[2].Split(',')[1]), 4);
+                    Assert.Equal(Psd(i), double.Parse(row[3 + 512 + i], CultureInfo.InvariantCulture), 5);
+                Assert.Equal(2 * Math.Sqrt(2), double.Parse(lines[2].Split(',')[1], CultureInfo.InvariantCulture), 4);
             } finally {
+                CultureInfo.CurrentCulture = before;
                 File.Delete(path);
             }
         }
