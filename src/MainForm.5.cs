@@ -219,6 +219,9 @@ namespace Vibration
 
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
 				try {
+					if (logFileStreamReader != null && logFileStreamReader.BaseStream != null) {
+						logFileStreamReader.Close();
+					}
 					logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
 
                     textBoxDiscFile.Text = openFileDialog.FileName;
@@ -349,31 +352,37 @@ namespace Vibration
 				saveFileDialog.RestoreDirectory = true;
 
 				if (saveFileDialog.ShowDialog() == DialogResult.OK ) {
-					try {
-						// The false argument overwrites any existing file rather than appending.
-						logFileStreamWriter = new StreamWriter(saveFileDialog.FileName, false);
-                    } catch  {
-						MessageBox.Show("Error: Cannot open the log file for writing.\n\nTry again using a different log file name.", "ERROR");
-						// Clearing the box here raises this handler again, but the unchecked
-						// branch does nothing.
-						checkBoxRecord.Checked = false;
-					}
+					lock (logFileLock) {
+						try {
+							// A writer that no frame has closed since Record was cleared is closed first.
+							if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null) {
+								logFileStreamWriter.Close();
+							}
+							// The false argument overwrites any existing file rather than appending.
+							logFileStreamWriter = new StreamWriter(saveFileDialog.FileName, false);
+                        } catch  {
+							MessageBox.Show("Error: Cannot open the log file for writing.\n\nTry again using a different log file name.", "ERROR");
+							// Clearing the box here raises this handler again, but the unchecked
+							// branch does nothing.
+							checkBoxRecord.Checked = false;
+						}
 
-					// write csv title line containing frequency and time data values
-					// Note that this action should be synchronised with processing in timer_Tick method
-					if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null) {
-						logFileStreamWriter.Write("Time ticks (10MHz),");
-                        logFileStreamWriter.Write("StdDev,");
-                        logFileStreamWriter.Write("Peak Frequency (Hz)");
-						// The header labels time columns in seconds as i/800 (i = 400 gives 0.5)
-						// and frequency columns in Hz as i/512*800 (i = 256 gives 400).
-						for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
-							logFileStreamWriter.Write("," + ((double)i/800).ToString("G4", CultureInfo.InvariantCulture));
+						// write csv title line containing frequency and time data values
+						// The lock keeps the rows that ParseBluetoothPacket writes out of the header
+						if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null) {
+							logFileStreamWriter.Write("Time ticks (10MHz),");
+                            logFileStreamWriter.Write("StdDev,");
+                            logFileStreamWriter.Write("Peak Frequency (Hz)");
+							// The header labels time columns in seconds as i/800 (i = 400 gives 0.5)
+							// and frequency columns in Hz as i/512*800 (i = 256 gives 400).
+							for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
+								logFileStreamWriter.Write("," + ((double)i/800).ToString("G4", CultureInfo.InvariantCulture));
+							}
+							for (int i = 0; i <= 256; i++) {
+								logFileStreamWriter.Write("," + ((double)i/512*800).ToString("G4", CultureInfo.InvariantCulture));
+							}
+							logFileStreamWriter.WriteLine();
 						}
-						for (int i = 0; i <= 256; i++) {
-							logFileStreamWriter.Write("," + ((double)i/512*800).ToString("G4", CultureInfo.InvariantCulture));
-						}
-						logFileStreamWriter.WriteLine();
 					}
 				}
                 
@@ -532,31 +541,33 @@ namespace Vibration
                 // The row layout must match the header written in checkBoxRecord_CheckedChanged
                 // and the column offsets parsed in timer_Tick: ticks, StdDev, peak,
                 // KINETIS_FFT_SIZE time values, then 257 frequency values.
-                if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null) {
-                    // DateTime ticks count 100 ns units (10 MHz). Playback rebuilds the time with
-                    // new DateTime(long).
-                    logFileStreamWriter.Write(DateTime.Now.Ticks + ",");
-                    logFileStreamWriter.Write(StdDev.ToString(CultureInfo.InvariantCulture) + ",");
-                    logFileStreamWriter.Write(PeakFrequencyHz.ToString(CultureInfo.InvariantCulture));
-                    for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
-                        logFileStreamWriter.Write("," + TimeDomainData[i].ToString(CultureInfo.InvariantCulture));
+                lock (logFileLock) {
+                    if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null) {
+                        // DateTime ticks count 100 ns units (10 MHz). Playback rebuilds the time with
+                        // new DateTime(long).
+                        logFileStreamWriter.Write(DateTime.Now.Ticks + ",");
+                        logFileStreamWriter.Write(StdDev.ToString(CultureInfo.InvariantCulture) + ",");
+                        logFileStreamWriter.Write(PeakFrequencyHz.ToString(CultureInfo.InvariantCulture));
+                        for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
+                            logFileStreamWriter.Write("," + TimeDomainData[i].ToString(CultureInfo.InvariantCulture));
+                        }
+                        for (int i = 0; i <= 256; i++) {
+                            logFileStreamWriter.Write("," + FrequencyDomainData[i].ToString(CultureInfo.InvariantCulture));
+                        }
+                        logFileStreamWriter.WriteLine();
                     }
-                    for (int i = 0; i <= 256; i++) {
-                        logFileStreamWriter.Write("," + FrequencyDomainData[i].ToString(CultureInfo.InvariantCulture));
-                    }
-                    logFileStreamWriter.WriteLine();
-                }
 
-                // Unchecking Record does not close the file. It is closed here, after a whole row
-                // has been written, so the log ends on a complete frame.
-                if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null && checkBoxRecord.Checked == false) {
-					try {
-                   		logFileStreamWriter.Flush();
-						logFileStreamWriter.Close();
-					} catch (Exception ex) {
-                    	MessageBox.Show("Error: " + ex.ToString(), "ERROR");
+                    // Unchecking Record does not close the file. It is closed here, after a whole row
+                    // has been written, so the log ends on a complete frame.
+                    if (logFileStreamWriter != null && logFileStreamWriter.BaseStream != null && checkBoxRecord.Checked == false) {
+						try {
+                       		logFileStreamWriter.Flush();
+							logFileStreamWriter.Close();
+						} catch (Exception ex) {
+                        	MessageBox.Show("Error: " + ex.ToString(), "ERROR");
+						}
 					}
-				}
+                }
                 // DataReceived runs on a thread-pool thread, so the display update is posted to
                 // the UI thread. BeginInvoke does not wait, so receiving continues.
                 tabPageCapture.BeginInvoke(UpdateGUIDelegate);

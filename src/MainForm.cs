@@ -158,6 +158,7 @@ namespace Vibration
         // file used for logging
         private StreamWriter logFileStreamWriter;
         private StreamReader logFileStreamReader;
+        private readonly object logFileLock = new object();                       // the header and each row are written whole
 
         // receive buffers for the bluetooth firmware packets
         private byte[] serialPortBuffer = new byte[SERIAL_PORT_RX_BUFFER_SIZE];             // bytes read from the COM port
