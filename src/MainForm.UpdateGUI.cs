@@ -32,13 +32,13 @@ namespace Vibration
 			//Check if sensor changed
 			switch (SensorChannel)
 			{
-				case 0: //FXOS8700 Acc X
+				case FXOS8700_SHIELD_ACC_X: //FXOS8700 Acc X
 					labelData.Text = "Receiving FXOS8700 Acc X Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					// TimeDomainDataType 0 means raw samples in the sensor's unit. Any other value
+					// SENSORDATA means raw samples in the sensor's unit. Any other value
 					// means the autocorrelation, whose unit is the sensor unit squared.
-					if (TimeDomainDataType == 0)	//Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA)	//Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -68,11 +68,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 1: //FXOS8700 Acc Y
+				case FXOS8700_SHIELD_ACC_Y: //FXOS8700 Acc Y
 					labelData.Text = "Receiving FXOS8700 Acc Y Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -96,11 +96,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 2: //FXOS8700 Acc Z
+				case FXOS8700_SHIELD_ACC_Z: //FXOS8700 Acc Z
 					labelData.Text = "Receiving FXOS8700 Acc Z Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -124,11 +124,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 3: //FXOS8700 Acc
+				case FXOS8700_SHIELD_ACC_XYZ: //FXOS8700 Acc
 					labelData.Text = "Receiving FXOS8700 Acc |XYZ| Modulus MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -152,11 +152,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 4: //MMA8652 Acc X
+				case MMA8652_SHIELD_X: //MMA8652 Acc X
 					labelData.Text = "Receiving MMA8652 X Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -180,11 +180,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 5: //MMA8652 Acc Y
+				case MMA8652_SHIELD_Y: //MMA8652 Acc Y
 					labelData.Text = "Receiving MMA8652 Y Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -208,11 +208,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 6: //MMA8652 Acc Z
+				case MMA8652_SHIELD_Z: //MMA8652 Acc Z
 					labelData.Text = "Receiving MMA8652 Z Axis MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -236,11 +236,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 					
-				case 7: //MMA8652 Acc
+				case MMA8652_SHIELD_XYZ: //MMA8652 Acc
 					labelData.Text = "Receiving MMA8652 |XYZ| Modulus MULTI";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -264,13 +264,13 @@ namespace Vibration
 						ensembleDataValid = false;					
 					break;
 				
-				case 8: //MAG3110 X
+				case MAG3110_SHIELD_X: //MAG3110 X
 					labelData.Text = "Receiving MAG3110 X Axis MULTI";
 					// The magnetometer channels (8 to 11) use uT for the data and nT/root(Hz) for
 					// noise density, unlike the mg and ug units of the accelerometers.
 					labelStdDev.Text = "StdDev (uT)";
 					labelNoiseDensity.Text = "nT/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "uT";
@@ -294,11 +294,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 9: //MAG3110 Y
+				case MAG3110_SHIELD_Y: //MAG3110 Y
 					labelData.Text = "Receiving MAG3110 Y Axis MULTI";
 					labelStdDev.Text = "StdDev (uT)";
 					labelNoiseDensity.Text = "nT/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "uT";
@@ -322,11 +322,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 10: //MAG3110 Z
+				case MAG3110_SHIELD_Z: //MAG3110 Z
 					labelData.Text = "Receiving MAG3110 Z Axis MULTI";
 					labelStdDev.Text = "StdDev (uT)";
 					labelNoiseDensity.Text = "nT/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "uT";
@@ -350,11 +350,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 					
-				case 11: //MAG3110 XYZ
+				case MAG3110_SHIELD_XYZ: //MAG3110 XYZ
 					labelData.Text = "Receiving MAG3110 |XYZ| Modulus MULTI";
 					labelStdDev.Text = "StdDev (uT)";
 					labelNoiseDensity.Text = "nT/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "uT";
@@ -378,13 +378,13 @@ namespace Vibration
 						ensembleDataValid = false;					
 					break;
 				
-				case 12: //FXAS21000 X
+				case FXAS21000_SHIELD_X: //FXAS21000 X
 					labelData.Text = "Receiving FXAS21000 X Axis MULTI";
 					// The gyroscope channels (12 to 15) use deg/s, with noise density in
 					// mdeg/s/root(Hz).
 					labelStdDev.Text = "StdDev (deg/s)";
 					labelNoiseDensity.Text = "mdeg/s/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "deg/s";
@@ -407,12 +407,12 @@ namespace Vibration
 					else
 						ensembleDataValid = false;					break;
 				
-				case 13: //FXAS21000 Y
+				case FXAS21000_SHIELD_Y: //FXAS21000 Y
 					labelData.Text = "Receiving FXAS21000 Y Axis MULTI";
 					labelStdDev.Text = "StdDev (deg/s)";
 					labelNoiseDensity.Text = "mdeg/s/root(Hz)";
 
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "deg/s";
@@ -436,11 +436,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 14: // FXAS21000 Z
+				case FXAS21000_SHIELD_Z: // FXAS21000 Z
 					labelData.Text = "Receiving FXAS21000 Z Axis MULTI";
 					labelStdDev.Text = "StdDev (deg/s)";
 					labelNoiseDensity.Text = "mdeg/s/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "deg/s";
@@ -464,11 +464,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 15: //FXAS21000
+				case FXAS21000_SHIELD_XYZ: //FXAS21000
 					labelData.Text = "Receiving FXAS21000 |XYZ| Modulus MULTI";
 					labelStdDev.Text = "StdDev (deg/s)";
 					labelNoiseDensity.Text = "mdeg/s/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "deg/s";
@@ -494,11 +494,11 @@ namespace Vibration
 				
 				// Channels 16 to 23 are reported as FRDM sources and map to sensor indices 4 and
 				// 5. Channels 0 to 7 are reported as MULTI sources and use sensor indices 0 and 1.
-				case 16: //MMA8451 Acc X
+				case MMA8451_FRDM_X: //MMA8451 Acc X
 					labelData.Text = "Receiving MMA8451 X Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -522,11 +522,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 17: //MMA8451 Acc Y
+				case MMA8451_FRDM_Y: //MMA8451 Acc Y
 					labelData.Text = "Receiving MMA8451 Y Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -550,11 +550,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 18: //MMA8451 Acc Z
+				case MMA8451_FRDM_Z: //MMA8451 Acc Z
 					labelData.Text = "Receiving MMA8451 Z Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -578,11 +578,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 					
-				case 19: //MMA8451 Acc
+				case MMA8451_FRDM_XYZ: //MMA8451 Acc
 					labelData.Text = "Receiving MMA8451 XYZ Modulus FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -606,11 +606,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 20: //FXOS8700 Acc X
+				case FXOS8700_FRDM_ACC_X: //FXOS8700 Acc X
 					labelData.Text = "Receiving FXOS8700 Acc X Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -634,11 +634,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 21: //FXOS8700 Acc Y
+				case FXOS8700_FRDM_ACC_Y: //FXOS8700 Acc Y
 					labelData.Text = "Receiving FXOS8700 Acc Y Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -662,11 +662,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 22: //FXOS8700 Acc Z
+				case FXOS8700_FRDM_ACC_Z: //FXOS8700 Acc Z
 					labelData.Text = "Receiving FXOS8700 Acc Z Axis FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -690,11 +690,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 23: //FXOS8700 Acc
+				case FXOS8700_FRDM_ACC_XYZ: //FXOS8700 Acc
 					labelData.Text = "Receiving FXOS8700 |XYZ| Modulus FRDM";
 					labelStdDev.Text = "StdDev (mg)";
 					labelNoiseDensity.Text = "ug/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "mg";
@@ -720,13 +720,13 @@ namespace Vibration
 				
 					
 				// Synthetic Data 125Hz
-				case 24: //Sine
+				case TONALSINE: //Sine
 					// The synthetic channels carry no physical unit, so the axis caption is left
 					// empty.
 					labelData.Text = "Receiving 125Hz Sine (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -739,18 +739,18 @@ namespace Vibration
 						
 					// Synthetic sources never drive the combos. Sensor index 6 with any single
 					// axis (0 to 2) counts as a match here, while axis index 3 is left for the
-					// modulus channel, case 28.
+					// modulus channel, case TONALSINE_XYZ.
 					if (comboBoxSensors.SelectedIndex == 6 && comboBoxAxis.SelectedIndex != 3)
 						ensembleDataValid = true;	//Allow all axis of synthesized VM 
 					else
 						ensembleDataValid = false;
 					break;
 					
-				case 25: //Impulsive
+				case TONALIMPULSE: //Impulsive
 					labelData.Text = "Receiving 125Hz Impulsive (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -767,11 +767,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;	
 					
-				case 26: //AM
+				case TONALAM: //AM
 					labelData.Text = "Receiving 125Hz AM (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -788,11 +788,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 
-				case 27: //FM
+				case TONALFM: //FM
 					labelData.Text = "Receiving 125Hz FM (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -809,11 +809,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 				
-				case 28: //Sine Modulus
+				case TONALSINE_XYZ: //Sine Modulus
 					labelData.Text = "Receiving 125Hz Sine Modulus (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -832,11 +832,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 					
-				case 29: //Impulsive Modulus
+				case TONALIMPULSE_XYZ: //Impulsive Modulus
 					labelData.Text = "Receiving 125Hz Impulsive Modulus (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -853,11 +853,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;	
 					
-				case 30: //AM Modulus
+				case TONALAM_XYZ: //AM Modulus
 					labelData.Text = "Receiving 125Hz AM Modulus (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -874,11 +874,11 @@ namespace Vibration
 						ensembleDataValid = false;
 					break;
 
-				case 31: //FM Modulus
+				case TONALFM_XYZ: //FM Modulus
 					labelData.Text = "Receiving 125Hz FM Modulus (Synthetic)";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -901,7 +901,7 @@ namespace Vibration
 					labelData.Text = "Receiving Unknown Data";
 					labelStdDev.Text = "StdDev";
 					labelNoiseDensity.Text = "StdDev/root(Hz)";
-					if (TimeDomainDataType == 0) //Time Domain Data is Raw Sensor Data
+					if (TimeDomainDataType == SENSORDATA) //Time Domain Data is Raw Sensor Data
 					{ 
 						scatterGraphTimeDomain.Text = "Sensor Data";
 						yAxisTimeDomain.Caption = "";
@@ -928,7 +928,7 @@ namespace Vibration
 			}
 			
 			//Setup axis range based upon data type
-			if (TimeDomainDataType == 0)	//Raw Sensor Data
+			if (TimeDomainDataType == SENSORDATA)	//Raw Sensor Data
 			{
 				xAxisTimeDomain.Range = new Range(0, 0.65);
 				// All KINETIS_FFT_SIZE raw samples are plotted every time, and the 0 to 0.65 s
@@ -962,47 +962,47 @@ namespace Vibration
 				// and plotted before the next row overwrites it, so each fill has to stay directly
 				// before its own PlotXY call.
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[9,i] + 5*9;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[9,i] + PLOT_OFFSET_DB*9;
 
 				scatterPlotPSD9.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[8,i] + 5*8;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[8,i] + PLOT_OFFSET_DB*8;
 				
 				scatterPlotPSD8.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[7,i] + 5*7;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[7,i] + PLOT_OFFSET_DB*7;
 				
 				scatterPlotPSD7.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[6,i] + 5*6;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[6,i] + PLOT_OFFSET_DB*6;
 				
 				scatterPlotPSD6.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[5,i] + 5*5;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[5,i] + PLOT_OFFSET_DB*5;
 				
 				scatterPlotPSD5.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[4,i] + 5*4;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[4,i] + PLOT_OFFSET_DB*4;
 				
 				scatterPlotPSD4.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[3,i] + 5*3;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[3,i] + PLOT_OFFSET_DB*3;
 				
 				scatterPlotPSD3.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[2,i] + 5*2;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[2,i] + PLOT_OFFSET_DB*2;
 				
 				scatterPlotPSD2.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				
 				for (i =0 ;i <= 256;i++)
-					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[1,i] + 5*1;
+					FrequencyDomainPlotData[i] = FrequencyDomainHistoryData[1,i] + PLOT_OFFSET_DB*1;
 				
 				scatterPlotPSD1.PlotXY(FrequencyArrayHz, FrequencyDomainPlotData, 0, 257);
 				

@@ -116,7 +116,7 @@ namespace Vibration
 
         // some magic constants
         public const int N_HISTORY = 10;                    // number of previous PSD0 to plot
-        public const double PlOT_OFFSET_DB = 5;             // offset in db for the plots so that data is clearly visible on graphs
+        public const double PLOT_OFFSET_DB = 5;             // offset in db for the plots so that data is clearly visible on graphs
 
         // public vars
         public static DateTime StartDateTime;               // start date-time of the logging
