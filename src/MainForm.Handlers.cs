@@ -376,10 +376,10 @@ namespace Vibration
 							// The header labels time columns in seconds as i/800 (i = 400 gives 0.5)
 							// and frequency columns in Hz as i/512*800 (i = 256 gives 400).
 							for (int i = 0; i < KINETIS_FFT_SIZE; i++) {
-								logFileStreamWriter.Write("," + ((double)i/800).ToString("G4", CultureInfo.InvariantCulture));
+								logFileStreamWriter.Write("," + ((double)i/KINETIS_FS).ToString("G4", CultureInfo.InvariantCulture));
 							}
 							for (int i = 0; i <= 256; i++) {
-								logFileStreamWriter.Write("," + ((double)i/512*800).ToString("G4", CultureInfo.InvariantCulture));
+								logFileStreamWriter.Write("," + ((double)i/KINETIS_FFT_SIZE*KINETIS_FS).ToString("G4", CultureInfo.InvariantCulture));
 							}
 							logFileStreamWriter.WriteLine();
 						}
@@ -526,7 +526,7 @@ namespace Vibration
                     sum += TimeDomainData[i];
                     sumofsquares += (TimeDomainData[i] * TimeDomainData[i]);
                 }
-                StdDev = Math.Sqrt((sumofsquares/512) - (sum*sum/512/512));
+                StdDev = Math.Sqrt((sumofsquares/KINETIS_FFT_SIZE) - (sum*sum/KINETIS_FFT_SIZE/KINETIS_FFT_SIZE));
 
                 // The search starts at bin 1 so the DC bin 0 never counts as the peak. The strict
                 // > keeps the lowest bin on a tie.
@@ -671,12 +671,12 @@ namespace Vibration
                     
                     	// Exactly 12 decoded bytes complete a packet. ParseBluetoothPacket resets
                     	// the count and the scan state.
-                    	if (bluetoothByteCount == 12) { 
+                    	if (bluetoothByteCount == KINETIS_PACKET_SIZE) { 
                         	ParseBluetoothPacket();
                     	}
                     	// The count can only pass 12 through the two-byte escape case above. The
                     	// partial packet is dropped and scanning restarts at the next '~'.
-                    	if (bluetoothByteCount > 12) {                           // packet got lost - back to search state
+                    	if (bluetoothByteCount > KINETIS_PACKET_SIZE) {                           // packet got lost - back to search state
                         	bluetoothInsidePacket = false;
                         	bluetoothByteCount = 0;
 							bluetoothDangling0x7D = false;
@@ -767,11 +767,11 @@ namespace Vibration
 
             int pass;
 			bool done = false;
-            for (pass = 0; pass < 2 && done == false; pass++) {
+            for (pass = 0; pass < SERIAL_PORT_MAX_ATTEMPTS && done == false; pass++) {
                 for (int i = 0; i < comboBoxPort.Items.Count && done == false; i++) {
 					// The first pass fills 0-49% and the second 50-99%. For example, with 4 ports,
 					// pass 1 and i = 2 give 100 * 6 / 4 / 2 = 75.
-					progressBar.Value = (int)(100 * (i + (pass * comboBoxPort.Items.Count)) / comboBoxPort.Items.Count / 2);
+					progressBar.Value = 100 * (i + (pass * comboBoxPort.Items.Count)) / comboBoxPort.Items.Count / SERIAL_PORT_MAX_ATTEMPTS;
                     if (serialPort.IsOpen) {
                         try {
                             serialPort.Close();

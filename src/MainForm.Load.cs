@@ -62,7 +62,7 @@ namespace Vibration
             {
                 // Sample i is stamped i/800 seconds, so the time axis assumes 800 samples per
                 // second; for example, sample 400 sits at 0.5 s.
-                TimeArraysecs[i] = (Double)i / 800;
+                TimeArraysecs[i] = (Double)i / KINETIS_FS;
                 TimeDomainData[i] = 0.0;
                 TimeDomainPlotData[i] = TimeDomainPlaybackPlotData[i] = 0.0;
             }
@@ -71,7 +71,7 @@ namespace Vibration
             {
                 // Bin spacing is 800/512 = 1.5625 Hz, so bin 256 is 400 Hz. The inclusive bound
                 // needs KINETIS_FFT_SIZE/2 + 1 entries here.
-                FrequencyArrayHz[i] = 800 * (Double)i / 512;
+                FrequencyArrayHz[i] = KINETIS_FS * (Double)i / KINETIS_FFT_SIZE;
                 FrequencyDomainData[i] = 0.0;
             }
 
