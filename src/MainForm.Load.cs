@@ -15,12 +15,10 @@ namespace Vibration
         private void MainForm_Load(object sender, EventArgs e)
         {
             Int32 i;
-            string myDir;
 
-            myDir = Directory.GetCurrentDirectory();
             // The path comes from the current directory, so help.html must sit in the working
             // directory.
-            webBrowser.Url = new System.Uri(string.Format("file:///{0}/help.html", myDir));
+            webBrowser.Url = new System.Uri(string.Format("file:///{0}/help.html", Directory.GetCurrentDirectory()));
             toolStripMenuItemBack.Visible = false;
             toolStripMenuItemHome.Visible = false;
             slideMotorSpeed.Visible = false;
