@@ -409,8 +409,7 @@ namespace Vibration
         private void toolStripMenuItemHome_Click(object sender, EventArgs e)
         {
             // help.html is looked up in the current working directory.
-            String exePath = Directory.GetCurrentDirectory();
-            webBrowser.Url = new Uri(String.Format("file:///{0}/help.html", exePath));
+            webBrowser.Url = new Uri(String.Format("file:///{0}/help.html", Directory.GetCurrentDirectory()));
         }
 
         /// <summary>
