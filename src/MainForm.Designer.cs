@@ -718,7 +718,7 @@ namespace Vibration
             this.checkBoxDCNotch.TabIndex = 99;
             this.checkBoxDCNotch.Text = "DC Notch";
             this.checkBoxDCNotch.UseVisualStyleBackColor = true;
-            this.checkBoxDCNotch.CheckedChanged += new System.EventHandler(this.checkBoxHPF_CheckedChanged);
+            this.checkBoxDCNotch.CheckedChanged += new System.EventHandler(this.checkBoxDCNotch_CheckedChanged);
             // 
             // comboBoxWindow
             // 

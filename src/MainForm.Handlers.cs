@@ -838,7 +838,7 @@ namespace Vibration
  			progressBar.Visible = false;
 
             comboBoxSensors.SelectedIndex = 0;
-            comboBoxAxis.SelectedIndex = 2;                           // Combined
+            comboBoxAxis.SelectedIndex = 2;                           // Z Axis
             comboBoxWindow.SelectedIndex = 0; 
             comboBoxTimeDomain.SelectedIndex = 0;
             comboBoxAveraging.SelectedIndex = 0;
@@ -998,7 +998,7 @@ namespace Vibration
             SendKinetisCommand('F', comboBoxFilter.SelectedIndex);
         }
 
-        private void checkBoxHPF_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDCNotch_CheckedChanged(object sender, EventArgs e)
         {
             SendKinetisCommand('N', checkBoxDCNotch.Checked ? 1 : 0);
         }
