@@ -435,13 +435,13 @@ namespace Vibration
 		public void ParseBluetoothPacket()
         {
             float[] singlePrecision = new float[1];
-            ushort[] expected = new ushort[1];
+            ushort[] binNumber = new ushort[1];
             double sum;
             double sumofsquares;
 
             // The bin number is copied in host byte order (little-endian on x86 Windows).
-            Buffer.BlockCopy(bluetoothInputBuffer, 1, expected, 0, sizeof(ushort));
-            ushort ActualBin = expected[0];
+            Buffer.BlockCopy(bluetoothInputBuffer, 1, binNumber, 0, sizeof(ushort));
+            ushort ActualBin = binNumber[0];
             // On a mismatch, an in-range bin resyncs the counter. For example, if 100 is expected
             // and 102 arrives, the error count goes up by one and the next expected bin becomes
             // 103. An out-of-range bin is replaced by the expected one, so it can never index past
