@@ -1060,7 +1060,7 @@ namespace Vibration
 			double NoiseSensor = 1000*StdDev/Math.Sqrt(400.0);
 			textBoxNoise.Text = NoiseSensor.ToString("F1");
 			
-			// Append one data.
+			// Append one point to the noise strip chart.
 			waveformPlotNoise.PlotYAppend(NoiseSensor);
 		}
 	}	//End of Class
