@@ -248,12 +248,9 @@ namespace Vibration
                         }
                     } while (csvLine != null);
 
-                    logFileStreamReader.Close();
-
                     // StreamReader cannot rewind, so the file is reopened and the header skipped.
                     // timer_Tick then starts at the first data row.
-                    logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
-                    logFileStreamReader.ReadLine();  // skip header again
+                    ReopenRecording();
                     
                 } catch  {
                     MessageBox.Show("Error: Cannot open the log file for reading.\n\nCheck whether it is already open for writing.", "ERROR");
@@ -282,6 +279,16 @@ namespace Vibration
         }
         
         /// <summary>
+        /// Closes the playback reader and reopens the recording at its first data row.
+        /// </summary>
+        private void ReopenRecording()
+        {
+            logFileStreamReader.Close();
+            logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
+            logFileStreamReader.ReadLine();  // skip header line containing frequency and time titles
+        }
+
+        /// <summary>
         /// Rewind reopens the file at its first data row. timer_Tick does nothing while Rewind is
         /// checked, so playback restarts from there when Play is chosen.
         /// </summary>
@@ -289,9 +296,7 @@ namespace Vibration
         {
             if (radioButtonRewind.Checked && logFileStreamReader != null && logFileStreamReader.BaseStream != null)
             {
-                logFileStreamReader.Close();
-                logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
-                logFileStreamReader.ReadLine();  // skip header line containing frequency and time titles
+                ReopenRecording();
                                 
                 textBoxFileCurrentDateTime.Text = StartDateTime.ToString();  // reset playback to the beginning
                 slideDoNothingInCallback = true;
@@ -318,9 +323,7 @@ namespace Vibration
                 int rowsBefore = 0;
                 String csvLine;
 
-                logFileStreamReader.Close();
-                logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
-                logFileStreamReader.ReadLine();  // skip header line containing frequency and time titles
+                ReopenRecording();
                 while ((csvLine = logFileStreamReader.ReadLine()) != null) {
                     DateTime rowDateTime = new DateTime(long.Parse(csvLine.Split(',')[0]));
                     if (rowDateTime >= seekDateTime) {
@@ -330,9 +333,7 @@ namespace Vibration
                     rowsBefore++;
                 }
 
-                logFileStreamReader.Close();
-                logFileStreamReader = new StreamReader(openFileDialog.FileName, false);
-                logFileStreamReader.ReadLine();  // skip header again
+                ReopenRecording();
                 for (int i = 0; i < rowsBefore; i++) {
                     logFileStreamReader.ReadLine();
                 }
